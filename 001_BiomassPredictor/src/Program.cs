@@ -1,0 +1,32 @@
+/*
+ * Shows the splash screen modally and opens the main window only if it closes with OK.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace BiomassPredictor
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punto de entrada principal para la aplicación.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before any window is created, so it precedes the splash screen.
+            Application.SetCompatibleTextRenderingDefault(false);
+            SplashScreen Prog = new SplashScreen();
+            if (Prog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                Application.Run(new Form1());
+            }
+            else
+            {
+                Application.Exit();
+            }
+            
+        }
+    }
+}
