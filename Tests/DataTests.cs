@@ -66,6 +66,7 @@ public class DataTests
     public void StartLogsTheConnectionAndStopsWithoutActivationRow()
     {
         Assert.Equal(1, Helpers.CloseDialogs(() => typeof(SplashScreen).Assembly.EntryPoint.Invoke(null, null)));
+        Application.DoEvents();// takes the quit message that mono's Application.Exit leaves for the next loop
         Assert.Equal(1, Connections());
         Assert.Empty(Application.OpenForms);
     }
