@@ -17,6 +17,11 @@ public class NmrTests
         var r = new read();
         r.read_param(exp + "\\pdata\\1\\procs");
         Assert.Equal(new[] { 0, 4, 401.5, 100.375, 12.25, -1 }, new[] { r.bytordp, r.si_st, r.sw_st, r.sf_st, r.off_set_st, r.NC_proc });
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+        try { r.read_param(exp + "\\pdata\\1\\procs"); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        Assert.Equal(new[] { 401.5, 100.375, 12.25 }, new[] { r.sw_st, r.sf_st, r.off_set_st });
         r.readOneReal(exp);
         double[][] points = { new[] { 12.25, 4 }, new[] { 11.25, 3 }, new[] { 10.25, 0 }, new[] { 9.25, 50 } };
         Assert.Equal(points, Enumerable.Range(0, 4).Select(i => new[] { r.ESPECTRUM[i.ToString()].X, r.ESPECTRUM[i.ToString()].Y }));

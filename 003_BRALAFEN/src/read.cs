@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 namespace BRALAFEN
 {
@@ -87,31 +88,31 @@ namespace BRALAFEN
                 if (sOutput.Contains(this._bytordp))
                 {
                     double temp;
-                    double.TryParse(sOutput.Substring(12).Replace(".", ","), out temp);
+                    double.TryParse(sOutput.Substring(12), NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
                     this.bytordp = temp;
                 }
                 if (sOutput.Contains(this._si_st))
                 {
                     double temp = 0;
-                    double.TryParse(sOutput.Substring(6).Replace(".", ","), out temp);
+                    double.TryParse(sOutput.Substring(6), NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
                     this.si_st = temp;
                 }
                 if (sOutput.Contains(this._sw_st))
                 {
                     double temp;
-                    double.TryParse(sOutput.Substring(8).Replace(".", ","), out temp);
+                    double.TryParse(sOutput.Substring(8), NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
                     this.sw_st = temp;
                 }
                 if (sOutput.Contains(this._sf_st))
                 {
                     double temp;
-                    double.TryParse(sOutput.Substring(6).Replace(".", ","), out temp);
+                    double.TryParse(sOutput.Substring(6), NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
                     this.sf_st = temp;
                 }
                 if (sOutput.Contains(this._off_set_st))
                 {
                     double temp;
-                    double.TryParse(sOutput.Substring(10).Replace(".", ","), out temp);
+                    double.TryParse(sOutput.Substring(10), NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
                     this.off_set_st = temp;
                 }
                 if (sOutput.Contains(this._NC_proc))
@@ -125,6 +126,7 @@ namespace BRALAFEN
         //Lee los bytes de un archivo, solo matlab and new spectrum
         public void readOneReal(string filepath)
         {
+            BinaryReader reader = null;
             try
             {
                 //Inicializa espectro
@@ -132,7 +134,7 @@ namespace BRALAFEN
                 //Inicializa las coordenadas
                 coordenadas CO;
                 //Abre el archivo para lectrua de bytes
-                BinaryReader reader = new BinaryReader(File.Open(filepath + "\\pdata\\1\\1r", FileMode.Open));
+                reader = new BinaryReader(File.Open(filepath + "\\pdata\\1\\1r", FileMode.Open));
                 //Busca la posicion cero en el archivo que se lee
                 reader.BaseStream.Seek(0, SeekOrigin.Begin);
                 //Extrae los valores para detener el while
@@ -148,7 +150,7 @@ namespace BRALAFEN
                     //Instancia a segundo objeto para almacenar coordenadas
                     CO = new BRALAFEN.coordenadas();
                     //Lee el Y del en 1r;
-                    a = Math.Abs(reader.ReadInt32());
+                    a = Math.Abs(this.bytordp == 1 ? System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32()) : reader.ReadInt32());
                     //Asigna X, ser realiza una modificacion
                     double c = counter * cb - Convert.ToDouble(this.off_set_st);
                     if (c < 0)
@@ -177,10 +179,16 @@ namespace BRALAFEN
             {
                 MessageBox.Show(ioe.Message);
             }
+            finally
+            {
+                //Cierra el archivo tambien cuando falla la lectura
+                if (reader != null) reader.Close();
+            }
         }
         //Lee los bytes de un archivo
         public void readReal(string filepath, string directorio)
         {
+            BinaryReader reader = null;
             try
             {
                 //Inicializa espectro
@@ -188,7 +196,7 @@ namespace BRALAFEN
                 //Inicializa las coordenadas
                 coordenadas CO;
                 //Abre el archivo para lectrua de bytes
-                BinaryReader reader = new BinaryReader(File.Open(filepath + "\\" + directorio + "\\pdata\\1\\1r", FileMode.Open));
+                reader = new BinaryReader(File.Open(filepath + "\\" + directorio + "\\pdata\\1\\1r", FileMode.Open));
                 //Busca la posicion cero en el archivo que se lee
                 reader.BaseStream.Seek(0, SeekOrigin.Begin);
                 //Extrae los valores para detener el while
@@ -204,7 +212,7 @@ namespace BRALAFEN
                     //Instancia a segundo objeto para almacenar coordenadas
                     CO = new BRALAFEN.coordenadas();
                     //Lee el Y del en 1r;
-                    a = Math.Abs(reader.ReadInt32());
+                    a = Math.Abs(this.bytordp == 1 ? System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32()) : reader.ReadInt32());
                     //Asigna X, ser realiza una modificacion
                     double c = counter * cb - Convert.ToDouble(this.off_set_st);
                     if (c < 0)
@@ -232,6 +240,11 @@ namespace BRALAFEN
             catch (IOException ioe)
             {
                 MessageBox.Show(ioe.Message);
+            }
+            finally
+            {
+                //Cierra el archivo tambien cuando falla la lectura
+                if (reader != null) reader.Close();
             }
         }
 
