@@ -1,4 +1,4 @@
--- The bp database of bpEntities (src/bp.ssdl): its five tables, empty, and the program's local user.
+-- The bp database of bpEntities (bp.ssdl): its five tables, empty, and the program's local user.
 CREATE DATABASE IF NOT EXISTS bp;
 USE bp;
 CREATE TABLE IF NOT EXISTS Biomass (idBiomass INT AUTO_INCREMENT PRIMARY KEY, Biomass VARCHAR(255));
