@@ -117,11 +117,9 @@ namespace BRALAFEN
                 }
                 if (sOutput.Contains(this._NC_proc))
                 {
-                    string s = new string(sOutput.Substring(11).ToCharArray());
-                    this.NC_proc = Convert.ToInt16(s);
+                    this.NC_proc = Convert.ToInt16(sOutput.Substring(11));
                 }
             }
-            objReader.Close();
         }
         //Lee los bytes de un archivo, solo matlab and new spectrum
         public void readOneReal(string filepath)
@@ -144,15 +142,15 @@ namespace BRALAFEN
                 double cb;
                 int a;
                 //Calcula el rango de la grafica
-                cb = Convert.ToDouble(this.sw_st) / (Convert.ToDouble(this.si_st) * Convert.ToDouble(this.sf_st));
+                cb = this.sw_st / (this.si_st * this.sf_st);
                 do
                 {
                     //Instancia a segundo objeto para almacenar coordenadas
-                    CO = new BRALAFEN.coordenadas();
+                    CO = new coordenadas();
                     //Lee el Y del en 1r;
                     a = Math.Abs(this.bytordp == 1 ? System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32()) : reader.ReadInt32());
                     //Asigna X, ser realiza una modificacion
-                    double c = counter * cb - Convert.ToDouble(this.off_set_st);
+                    double c = counter * cb - this.off_set_st;
                     if (c < 0)
                     {
                         //Obtiene el valor absoluto
@@ -164,7 +162,7 @@ namespace BRALAFEN
                         CO.X = (c * -1);
                     }
                     //Asinga Y, Se realiza una modificacion, en caso de que NC_PROC valga 0
-                    CO.Y = Convert.ToInt64((a / Math.Pow(2, (-1 * Convert.ToDouble(NC_proc)))));
+                    CO.Y = Convert.ToInt64(a / Math.Pow(2, -NC_proc));
                     //Agrega las coordenadas en el espectro
                     ESPECTRUMTEMP.add(Convert.ToString(counter), CO);
                     counterstop = counterstop + 4;
@@ -192,7 +190,7 @@ namespace BRALAFEN
             try
             {
                 //Inicializa espectro
-                espectrum ESPECTRUMTEMP = new espectrum(); ;
+                espectrum ESPECTRUMTEMP = new espectrum();
                 //Inicializa las coordenadas
                 coordenadas CO;
                 //Abre el archivo para lectrua de bytes
@@ -206,15 +204,15 @@ namespace BRALAFEN
                 double cb;
                 int a;
                 //Calcula el rango de la grafica
-                cb = Convert.ToDouble(this.sw_st) / (Convert.ToDouble(this.si_st) * Convert.ToDouble(this.sf_st));
+                cb = this.sw_st / (this.si_st * this.sf_st);
                 do
                 {
                     //Instancia a segundo objeto para almacenar coordenadas
-                    CO = new BRALAFEN.coordenadas();
+                    CO = new coordenadas();
                     //Lee el Y del en 1r;
                     a = Math.Abs(this.bytordp == 1 ? System.Net.IPAddress.NetworkToHostOrder(reader.ReadInt32()) : reader.ReadInt32());
                     //Asigna X, ser realiza una modificacion
-                    double c = counter * cb - Convert.ToDouble(this.off_set_st);
+                    double c = counter * cb - this.off_set_st;
                     if (c < 0)
                     {
                         //Obtiene el valor absoluto
@@ -226,7 +224,7 @@ namespace BRALAFEN
                         CO.X = (c * -1);
                     }
                     //Asinga Y, Se realiza una modificacion, en caso de que NC_PROC valga 0
-                    CO.Y = Convert.ToInt64((a / Math.Pow(2, (-1 * Convert.ToDouble(NC_proc)))));
+                    CO.Y = Convert.ToInt64(a / Math.Pow(2, -NC_proc));
                     //Agrega las coordenadas en el espectro
                     ESPECTRUMTEMP.add(Convert.ToString(counter), CO);
                     counterstop = counterstop + 4;
