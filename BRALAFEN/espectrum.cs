@@ -14,9 +14,9 @@ namespace BRALAFEN
             set { this.Dictionary[key] = value; }
         }
         //Este metodo se encarga de ir agregando los valores a una lista
-        public void add(string experiment, coordenadas item)
+        public void add(string point, coordenadas item)
         {
-            this.Dictionary.Add(experiment, item);//Agrega el id de la grafica y el objeto que contiene las coordenadas
+            this.Dictionary.Add(point, item);//Agrega el id de la grafica y el objeto que contiene las coordenadas
         }
         //Este metodo limpiara el contenido
         public void clear()

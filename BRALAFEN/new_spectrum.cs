@@ -31,7 +31,7 @@ namespace BRALAFEN
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             if (fbd.ShowDialog() != DialogResult.Cancel)
             {
-                this.directorio = folderDir(fbd.SelectedPath); ;
+                this.directorio = folderDir(fbd.SelectedPath);
                 if (directorio.Length > 0 && File.Exists(directorio[0] + "\\acqus"))
                 {
                     return true;
@@ -52,15 +52,15 @@ namespace BRALAFEN
         {
             filepath = directorios;
             string[] keep = Directory.GetDirectories(directorios);
-            string[] hola, temp;
+            string[] partes, temp;
             int x = 0;
             temp = new string[keep.Length];
             try
             {
-                foreach (string ane in keep)
+                foreach (string carpeta in keep)
                 {
-                    hola = ane.Split('\\');
-                    temp[x] = hola[hola.Length-1];
+                    partes = carpeta.Split('\\');
+                    temp[x] = partes[partes.Length-1];
                     x++;
                 }
                 experimentos = temp;

@@ -17,8 +17,8 @@ namespace BiomassPredictor
             Application.EnableVisualStyles();
             // Must run before any window is created, so it precedes the splash screen.
             Application.SetCompatibleTextRenderingDefault(false);
-            SplashScreen Prog = new SplashScreen();
-            if (Prog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            SplashScreen splash = new SplashScreen();
+            if (splash.ShowDialog() == DialogResult.OK)
             {
                 Application.Run(new Form1());
             }
