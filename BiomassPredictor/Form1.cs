@@ -55,8 +55,8 @@ namespace BiomassPredictor
             dataGridView1.Rows.Clear();
             foreach (string experiment in ns.experimentos)
             {
-                double[] area = new double[4];
-                for (int c = 0; c < 4; c++)
+                double[] area = new double[P.Length];
+                for (int c = 0; c < P.Length; c++)
                 {
                     area[c] = getArea(spectra[experiment], P[c], R[c], L[c]);
                 }
