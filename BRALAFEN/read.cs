@@ -168,9 +168,6 @@ namespace BRALAFEN
                     counterstop = counterstop + 4;
                     counter++;//Cuenta cuantos datos se almacenan, servira para obtenner el eje x 
                 } while (counterstop < maxstop);//Detiene el while cuando termina todo el flujo
-                //Cierra el archivo
-                reader.Close();
-                reader.Dispose();
                 ESPECTRUM = ESPECTRUMTEMP;
             }
             catch (IOException ioe)
@@ -230,9 +227,6 @@ namespace BRALAFEN
                     counterstop = counterstop + 4;
                     counter++;//Cuenta cuantos datos se almacenan, servira para obtenner el eje x 
                 } while (counterstop < maxstop);//Detiene el while cuando termina todo el flujo
-                //Cierra el archivo
-                reader.Close();
-                reader.Dispose();
                 ESPECTRUM = ESPECTRUMTEMP;
             }
             catch (IOException ioe)
